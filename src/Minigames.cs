@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Backs : BaseButton
+{
+    protected override void HandlecClick()
+    {
+        // A timeScale of 0 is carried into the Menu scene, which freezes anything there that uses
+        // scaled time.
+        Time.timeScale = 0;
+        SceneManager.LoadScene("Menu");
+        
+    }
+}
+public class Find : BaseButton
+{
+    protected override void HandlecClick()
+    {
+        Time.timeScale = 3;
+        SceneManager.LoadScene("Find");
+    }
+}
+public class MiniGames : BaseButton
+{
+    protected override void HandlecClick()
+    {
+        Time.timeScale = 2;
+        SceneManager.LoadScene("Game");
+    }
+}
