@@ -5,9 +5,7 @@ public class Backs : BaseButton
 {
     protected override void HandlecClick()
     {
-        // A timeScale of 0 is carried into the Menu scene, which freezes anything there that uses
-        // scaled time.
-        Time.timeScale = 0;
+        Time.timeScale = 1;
         SceneManager.LoadScene("Menu");
         
     }

@@ -38,7 +38,7 @@ public class GameTests
     [Fact]
     public void ChoiceOpensEachSceneAtItsSpeed()
     {
-        Assert.StartsWith("Menu speed 0 ", Run("click Play", "click Back"));
+        Assert.StartsWith("Menu speed 1 ", Run("click Play", "click Back"));
         Assert.StartsWith("Find speed 3 ", Run("click Play", "click Find"));
         Assert.StartsWith("Game speed 2 ", Run("click End", "click Game"));
     }
