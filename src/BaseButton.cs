@@ -5,11 +5,11 @@ public class BaseButton : MonoBehaviour
 {
     private void Start()
     {
-        // Requires a Button on the same GameObject; subclasses override HandlecClick to choose the
+        // Requires a Button on the same GameObject; subclasses override HandleClick to choose the
         // action.
-        GetComponent<Button>().onClick.AddListener(HandlecClick);
+        GetComponent<Button>().onClick.AddListener(HandleClick);
     }
-    protected virtual void HandlecClick()
+    protected virtual void HandleClick()
     {
 
     }

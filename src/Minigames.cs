@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class Backs : BaseButton
 {
-    protected override void HandlecClick()
+    protected override void HandleClick()
     {
         Time.timeScale = 1;
         SceneManager.LoadScene("Menu");
@@ -12,7 +12,7 @@ public class Backs : BaseButton
 }
 public class Find : BaseButton
 {
-    protected override void HandlecClick()
+    protected override void HandleClick()
     {
         Time.timeScale = 3;
         SceneManager.LoadScene("Find");
@@ -20,7 +20,7 @@ public class Find : BaseButton
 }
 public class MiniGames : BaseButton
 {
-    protected override void HandlecClick()
+    protected override void HandleClick()
     {
         Time.timeScale = 2;
         SceneManager.LoadScene("Game");

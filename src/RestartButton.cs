@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class RestartButton : BaseButton
 {
-    protected override void HandlecClick()
+    protected override void HandleClick()
     {
         Time.timeScale = 2;
         SceneManager.LoadScene("Game");
