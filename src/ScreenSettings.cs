@@ -6,7 +6,7 @@ public class ScreenSettings : MonoBehaviour
 	public void FullScreenToggle()
 	{
 		isFullScreen = !isFullScreen;
-		// Assigns the opposite of the flag, so the first toggle sets full screen to true.
+		// Assigns the opposite of the flag, so the first toggle sets full screen to false.
 		Screen.fullScreen = !isFullScreen;
 	}
 }
